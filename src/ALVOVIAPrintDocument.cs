@@ -89,7 +89,8 @@ public enum DrawItemTypes
     Text,
     Image,
     SectionStart,
-    SectionEnd
+    SectionEnd,
+    QRCode
 }
 public enum DrawStyles
 {

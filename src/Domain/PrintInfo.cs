@@ -9,6 +9,7 @@ public class PrintInfo
     public List<ALVOVIAPrintDocument> GraphicsDocuments { get; set; }
     public List<HtmlPrintInfo> HTMLDocuments { get; set; }
     public List<PDFPrintInfo> PDFDocuments { get; set; }
+    public List<RawPrintInfo> RawDocuments { get; set; }
 }
 
 public enum PrintModes
